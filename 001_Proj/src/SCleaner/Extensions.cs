@@ -1,5 +1,5 @@
 using System.Windows.Data;
-using SCleaner.Properties;
+using Proj.Properties.Preferences;
 
 namespace SCleaner
 {

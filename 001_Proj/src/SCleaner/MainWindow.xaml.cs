@@ -3,7 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Media;
+using Proj.UI.Views;
+using SCleaner.Cleaners;
+using SCleaner.Shared;
 
 namespace SCleaner
 {
@@ -13,6 +17,26 @@ namespace SCleaner
     public partial class MainWindow : Window
     {
         IProgress<string> Prog;
+
+        /// <summary>
+        /// One row: its checkbox, its result label and the scan and clean functions behind it.
+        /// </summary>
+        class Cleanup
+        {
+            public Cleanup(CheckBox Chk, TextBlock Lbl, Func<string> Fn_Scan, Action Fn_Clean)
+            {
+                this.Chk = Chk;
+                this.Lbl = Lbl;
+                this.Fn_Scan = Fn_Scan;
+                this.Fn_Clean = Fn_Clean;
+            }
+            public CheckBox Chk { get; }
+            public TextBlock Lbl { get; }
+            public Func<string> Fn_Scan { get; }
+            public Action Fn_Clean { get; }
+
+            public bool IsChecked() => Chk.IsChecked == true;
+        }
 
         /// <summary>
         /// Constructor
@@ -31,7 +55,7 @@ namespace SCleaner
             // must be built here on the UI thread for Report to update lblStatus from worker
             // threads.
             Prog = new Progress<string>(Resp => { lblStatus.Text = Resp; });
-            await Task.Run(() => { if (Properties.Settings.Settings.Default._CheckUpdate) Repo.Update(true); });
+            await Task.Run(() => { if (Proj.Properties.Preferences.Settings.Default._CheckUpdate) Repo.Update(true); });
         }
 
         /// <summary>
@@ -80,10 +104,10 @@ namespace SCleaner
             // Window_Closing does not set e.Cancel, so the window may close before this save or
             // reset has finished.
             await Task.Run(() => {
-                if (Properties.Settings.Settings.Default._SavePreference)
-                    Properties.Settings.CleanUp.Default.Save();
+                if (Proj.Properties.Preferences.Settings.Default._SavePreference)
+                    Proj.Properties.Preferences.CleanUp.Default.Save();
                 else
-                    Properties.Settings.CleanUp.Default.Reset();
+                    Proj.Properties.Preferences.CleanUp.Default.Reset();
             });
         }
 

@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using SCleaner.Properties;
 using SCleaner.Shared;
 
 namespace SCleaner.Cleaners

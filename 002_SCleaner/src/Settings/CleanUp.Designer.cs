@@ -1,4 +1,4 @@
-namespace SCleaner.Settings {
+namespace Proj.Properties.Preferences {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class CleanUp : global::System.Configuration.ApplicationSettingsBase {
@@ -284,6 +284,18 @@ namespace SCleaner.Settings {
             }
             set {
                 this["cDNS"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool fRIP {
+            get {
+                return ((bool)(this["fRIP"]));
+            }
+            set {
+                this["fRIP"] = value;
             }
         }
     }

@@ -1,4 +1,4 @@
-namespace SCleaner.Settings {
+namespace Proj.Properties.Preferences {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
@@ -44,6 +44,18 @@ namespace SCleaner.Settings {
             }
             set {
                 this["_CheckUpdate"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool _CloseAfterClean {
+            get {
+                return ((bool)(this["_CloseAfterClean"]));
+            }
+            set {
+                this["_CloseAfterClean"] = value;
             }
         }
     }

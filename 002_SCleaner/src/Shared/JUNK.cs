@@ -6,12 +6,12 @@ namespace SCleaner.Shared
     /// Running totals shared by every cleaner's Scan; they only grow until Reset, so a rescan
     /// without Reset counts the same junk twice.
     /// </summary>
-    public sealed class JUNK
+    public static class JUNK
     {
         private static long _Size = 0;
         private static long _Count = 0;
 
-        public static string Set(long Count)
+        public static string Set(this long Count)
         {
             _Count += Count;
             return $"{Count} Items";

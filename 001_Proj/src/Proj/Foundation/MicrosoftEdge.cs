@@ -4,6 +4,7 @@ using System.Linq;
 using sysEnv = System.Environment;
 using System;
 using Proj.Foundation.Shared;
+using SCleaner.Shared;
 
 namespace Proj.Foundation
 {

@@ -121,9 +121,9 @@ namespace SCleaner.Cleaners.Shared
         }
 
         /// <summary>
-        /// Blocks the calling thread until the process exits.
+        /// Blocks the calling thread until the process exits, and returns what it printed.
         /// </summary>
-        internal static void RunProcess(string fileName, string args)
+        internal static string RunProcess(string fileName, string args)
         {
             var p = new Process()
             {
@@ -134,7 +134,10 @@ namespace SCleaner.Cleaners.Shared
                 }
             };
             p.Start();
+            // Read before WaitForExit, so a full output pipe cannot hold the process up.
+            var output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
+            return output;
         }
     }
 }

@@ -1,10 +1,13 @@
 using Proj.Foundation;
 using Proj.UI.Controls;
+using SCleaner.Cleaners;
+using SCleaner.Shared;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using MicrosoftEdge = Proj.Foundation.MicrosoftEdge;
 
 namespace Proj.UI.Views
 {

@@ -1,0 +1,38 @@
+namespace SCleaner.Cleaners
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using Shared;
+    using SCleaner.Shared;
+
+    /// <summary>
+    /// Collects every file, in all subfolders, of the user's INetCache, INetCookies and History
+    /// folders.
+    /// </summary>
+    public sealed class InternetExplorer
+    {
+        private static List<FileInfo> _Files;
+
+        public static string Scan()
+        {
+            _Files = new List<FileInfo>();
+
+            var di = Helpers.GetDI(Environment.SpecialFolder.LocalApplicationData, "Microsoft\\Windows\\INetCache");
+            if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
+
+            di = Helpers.GetDI(Environment.SpecialFolder.LocalApplicationData, "Microsoft\\Windows\\INetCookies");
+            if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
+
+            di = Helpers.GetDI(Environment.SpecialFolder.LocalApplicationData, "Microsoft\\Windows\\History");
+            if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
+
+            var x = _Files.Count;
+            var y = _Files.Sum(x => x.Length);
+            return JUNK.Set(x, y);
+        }
+
+        public static void Clean() => Helpers.Delete(ref _Files);
+    }
+}
