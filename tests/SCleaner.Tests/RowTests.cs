@@ -7,10 +7,10 @@ using Xunit;
 namespace SCleaner.Tests
 {
     /// <summary>
-    /// Each row on this machine: where Windows' folders fall on Linux is in ../shared/PLAN.md.
-    /// In the paths below {L} is LocalApplicationData, {R} ApplicationData, {C}
-    /// CommonApplicationData, and a path that starts with a backslash lies under the empty Windows
-    /// or System folder, that is, in the current folder.
+    /// Each row on Linux, where a backslash is an ordinary character in a file name. In the paths
+    /// below {L} is LocalApplicationData (XDG_DATA_HOME), {R} ApplicationData (XDG_CONFIG_HOME),
+    /// {C} CommonApplicationData (/usr/share), and a path that starts with a backslash lies under
+    /// the empty Windows or System folder, that is, in the current folder.
     /// </summary>
     public class RowTests
     {
