@@ -101,9 +101,10 @@ namespace SCleaner.Tests
         public void DNSCacheCountsTheRecordsAndFlushesThem()
         {
             using var box = new Sandbox();
-            File.WriteAllLines(box.Root + "/dns", new[] { "example.org", "updates.example" });
+            // More output than a pipe holds, so ipconfig waits until it is read.
+            File.WriteAllLines(box.Root + "/dns", Enumerable.Range(1, 2000).Select(i => $"host{i}.example"));
 
-            Assert.Equal("2 Items", DNSCache.Scan());
+            Assert.Equal("2000 Items", DNSCache.Scan());
             DNSCache.Clean();
             Assert.Equal("0 Items", DNSCache.Scan());
         }

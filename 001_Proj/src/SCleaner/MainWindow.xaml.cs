@@ -64,6 +64,7 @@ namespace SCleaner
         private async void BtnScan_Click(object sender, RoutedEventArgs e)
         {
             btnScan.IsEnabled = false;
+            btnClean.IsEnabled = false;
             // Totals from the previous scan are cleared first, so the figure reported after Run
             // covers only this scan.
             JUNK.Reset();
@@ -80,11 +81,11 @@ namespace SCleaner
         private async void BtnClean_Click(object sender, RoutedEventArgs e)
         {
             btnScan.IsEnabled = false;
+            // Clean stays disabled until the next scan.
+            btnClean.IsEnabled = false;
             await Run(true);
             Prog.Report("Clean Complete");
             btnScan.IsEnabled = true;
-            // Clean is disabled again until the next scan.
-            btnClean.IsEnabled = false;
         }
 
         /// <summary>
@@ -99,16 +100,15 @@ namespace SCleaner
         /// <summary>
         /// Window Closing
         /// </summary>
-        private async void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Window_Closing does not set e.Cancel, so the window may close before this save or
-            // reset has finished.
-            await Task.Run(() => {
+            // Waited for, so the save or reset has finished before the window closes.
+            Task.Run(() => {
                 if (Proj.Properties.Preferences.Settings.Default._SavePreference)
                     Proj.Properties.Preferences.CleanUp.Default.Save();
                 else
                     Proj.Properties.Preferences.CleanUp.Default.Reset();
-            });
+            }).Wait();
         }
 
         /// <summary>

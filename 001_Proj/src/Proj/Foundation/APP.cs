@@ -45,9 +45,9 @@ namespace Proj.Foundation
                     
                     var ver = resp.Version;
 
-                    // String.CompareTo is a culture-sensitive text comparison, not a numeric
-                    // version comparison; for example "10.0" sorts before "9.0".
-                    if (ver.CompareTo(InstalledVersion) > 0)
+                    // Compared as version numbers, part by part, so "10.0" is newer than "9.0";
+                    // a missing version (the "No Updates Available" default) offers no update.
+                    if (Version.TryParse(ver, out var serverVersion) && serverVersion > Version.Parse(InstalledVersion))
                     {
                         resp.IsUpdateAvailable = true;
                         // Version is overwritten with display text before caching, so the cached

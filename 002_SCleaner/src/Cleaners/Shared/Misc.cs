@@ -125,7 +125,7 @@ namespace SCleaner.Cleaners.Shared
         /// </summary>
         internal static string RunProcess(string fileName, string args)
         {
-            var p = new Process()
+            using var p = new Process()
             {
                 StartInfo = new ProcessStartInfo(fileName, args)
                 {

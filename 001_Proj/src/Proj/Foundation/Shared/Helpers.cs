@@ -83,7 +83,7 @@ namespace Proj.Foundation.Shared
 
         internal static void RunProcess(string fileName, string args)
         {
-            var process = new Process()
+            using var process = new Process()
             {
                 StartInfo = new ProcessStartInfo(fileName, args)
                 {
@@ -91,8 +91,10 @@ namespace Proj.Foundation.Shared
                     UseShellExecute = false,
                 }
             };
-            // Blocks the calling thread until the process exits; redirected output is never read.
+            // Blocks the calling thread until the process exits; the redirected output is read
+            // first, so a full output pipe cannot hold the process up.
             process.Start();
+            process.StandardOutput.ReadToEnd();
             process.WaitForExit();
         }
     }

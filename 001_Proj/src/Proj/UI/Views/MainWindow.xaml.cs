@@ -97,6 +97,7 @@ namespace Proj.UI.Views
         private async void BtnScan_Click(object sender, RoutedEventArgs e)
         {
             btnScan.IsEnabled = false;
+            btnClean.IsEnabled = false;
             // Reset runs before scanning so that the total reported afterwards comes only from
             // this run.
             JUNK.Reset();
