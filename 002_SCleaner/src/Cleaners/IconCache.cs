@@ -21,9 +21,7 @@ namespace SCleaner.Cleaners
             var di = Helpers.GetDI(Environment.SpecialFolder.LocalApplicationData, "Microsoft\\Windows\\Explorer");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("iconcache_*.db", SearchOption.TopDirectoryOnly));
 
-            var x = _Files.Count;
-            var y = _Files.Sum(x => x.Length);
-            return JUNK.Set(x, y);
+            return JUNK.Set(_Files.Count, _Files.Sum(f => f.Length));
         }
 
         /// <summary>

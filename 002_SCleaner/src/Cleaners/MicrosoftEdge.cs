@@ -123,10 +123,7 @@ namespace SCleaner.Cleaners
             fi = new FileInfo($"{GLAD}\\Extension Cookies-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            var x = _Files.Count;
-            // The lambda's x shadows the outer count variable; the size sum is in bytes.
-            var y = _Files.Sum(x => x.Length);
-            return JUNK.Set(x, y);
+            return JUNK.Set(_Files.Count, _Files.Sum(f => f.Length));
         }
 
         public static void Clean() => Helpers.Delete(ref _Files);

@@ -22,9 +22,7 @@ namespace SCleaner.Cleaners
             var di = Helpers.GetDI(Environment.SpecialFolder.ApplicationData, "Microsoft\\Windows\\Recent");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*.lnk", SearchOption.TopDirectoryOnly));
 
-            var x = _Files.Count;
-            var y = _Files.Sum(x => x.Length);
-            return JUNK.Set(x, y);
+            return JUNK.Set(_Files.Count, _Files.Sum(f => f.Length));
         }
 
         public static void Clean() => Helpers.Delete(ref _Files);

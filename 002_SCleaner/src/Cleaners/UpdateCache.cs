@@ -16,18 +16,16 @@ namespace SCleaner.Cleaners
         public static string Scan()
         {
             _Folders = new List<DirectoryInfo>();
-            var _Files = new List<FileInfo>();
+            var files = new List<FileInfo>();
 
             var di = Helpers.GetDI(System.Environment.SpecialFolder.Windows, "SoftwareDistribution\\Download");
             if (di.Exists)
             {
-                _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
+                files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
                 _Folders.Add(di);
             }
 
-            var x = _Files.Count;
-            var y = _Files.Sum(x => x.Length);
-            return JUNK.Set(x, y);
+            return JUNK.Set(files.Count, files.Sum(f => f.Length));
         }
 
         public static void Clean()

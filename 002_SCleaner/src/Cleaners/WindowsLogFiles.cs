@@ -21,9 +21,7 @@ namespace SCleaner.Cleaners
             var di = Helpers.GetDI(Environment.SpecialFolder.Windows, "Logs");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*.log", SearchOption.AllDirectories));
 
-            var x = _Files.Count;
-            var y = _Files.Sum(x => x.Length);
-            return JUNK.Set(x, y);
+            return JUNK.Set(_Files.Count, _Files.Sum(f => f.Length));
         }
 
         public static void Clean() => Helpers.Delete(ref _Files);

@@ -110,9 +110,7 @@ namespace Proj.Foundation
                     _Files.Add(item);
             }
 
-            var iCount = _Files.Count;
-            var iSum = _Files.Sum(x => x.Length);
-            return JUNK.Set(iCount, iSum);
+            return JUNK.Set(_Files.Count, _Files.Sum(f => f.Length));
         }
 
         public static void Clean()

@@ -10,10 +10,7 @@ namespace SCleaner.Models
 
     public static string SetTrash(ref IEnumerable<FileInfo> Trash)
     {
-      // These locals shadow the static totals; the totals change only in the overload called next.
-      long FileCount = Trash.LongCount();
-      long FileSize = Trash.Sum(x => x.Length);
-      return SetTrash(FileCount, FileSize);
+      return SetTrash(Trash.LongCount(), Trash.Sum(x => x.Length));
     }
     /// <summary>
     /// Adds to the running totals until Reset, but the returned text describes only this batch.
