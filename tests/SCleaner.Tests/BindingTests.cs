@@ -16,7 +16,7 @@ namespace SCleaner.Tests
         [InlineData("SettingsWindow.xaml", "<CheckBox ", @"IsChecked=""\{ui:BS (\w+)\}""", typeof(Settings))]
         public void EachRowAndOptionIsBoundToASetting(string view, string element, string binding, System.Type settings)
         {
-            var xaml = File.ReadAllText(Path.Combine(Sandbox.Repo, "001_Proj/src/Proj/UI/Views", view));
+            var xaml = File.ReadAllText(Path.Combine(Sandbox.Repo, "src/Proj/UI/Views", view));
             var elements = Regex.Matches(xaml, element + "[^>]*>");
 
             Assert.NotEmpty(elements);
