@@ -19,108 +19,108 @@ namespace SCleaner.Cleaners
         {
             _Files = new List<FileInfo>();
             // The User Data root and its Default profile; other profiles are not scanned.
-            var microsoftEdgePath = $"{Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)}\\Microsoft\\Edge\\User Data";
-            var microsoftEdgeDefaultPath = $"{Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)}\\Microsoft\\Edge\\User Data\\Default";
+            var userDataPath = $"{Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)}\\Microsoft\\Edge\\User Data";
+            var defaultProfilePath = $"{Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)}\\Microsoft\\Edge\\User Data\\Default";
 
             // Each fixed file is added only if it exists at scan time; a file deleted between Scan
             // and Clean stays in the list.
-            var fi = new FileInfo($"{microsoftEdgeDefaultPath}\\History");
+            var fi = new FileInfo($"{defaultProfilePath}\\History");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Favicons");
+            fi = new FileInfo($"{defaultProfilePath}\\Favicons");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgePath}\\chrome_shutdown_ms.txt");
+            fi = new FileInfo($"{userDataPath}\\chrome_shutdown_ms.txt");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgePath}\\Safe Browsing Cookies-journal");
+            fi = new FileInfo($"{userDataPath}\\Safe Browsing Cookies-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Archived History");
+            fi = new FileInfo($"{defaultProfilePath}\\Archived History");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Archived History-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Archived History-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\DownloadMetadata");
+            fi = new FileInfo($"{defaultProfilePath}\\DownloadMetadata");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\History-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\History-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\History Provider Cache");
+            fi = new FileInfo($"{defaultProfilePath}\\History Provider Cache");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Network Action Predictor");
+            fi = new FileInfo($"{defaultProfilePath}\\Network Action Predictor");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Network Action Predictor-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Network Action Predictor-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Origin Bound Certs-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Origin Bound Certs-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Shortcuts");
+            fi = new FileInfo($"{defaultProfilePath}\\Shortcuts");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Shortcuts-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Shortcuts-journal");
             if (fi.Exists) _Files.Add(fi);
 
             // Thumbnails is checked both as a file and as a folder; only whichever form exists is
             // added.
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Thumbnails");
+            fi = new FileInfo($"{defaultProfilePath}\\Thumbnails");
             if (fi.Exists) _Files.Add(fi);
 
-            var di = Helpers.GetDI($"{microsoftEdgeDefaultPath}\\Thumbnails");
+            var di = Helpers.GetDI($"{defaultProfilePath}\\Thumbnails");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Thumbnails-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Thumbnails-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Top Sites");
+            fi = new FileInfo($"{defaultProfilePath}\\Top Sites");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Top Sites-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Top Sites-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Visited Links");
+            fi = new FileInfo($"{defaultProfilePath}\\Visited Links");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\QuotaManager");
+            fi = new FileInfo($"{defaultProfilePath}\\QuotaManager");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\QuotaManager-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\QuotaManager-journal");
             if (fi.Exists) _Files.Add(fi);
 
             // Folders contribute their files recursively, but the folders themselves are not
             // listed, so only files count toward the item total.
-            di = Helpers.GetDI($"{microsoftEdgeDefaultPath}\\Session Storage");
+            di = Helpers.GetDI($"{defaultProfilePath}\\Session Storage");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
 
-            di = Helpers.GetDI($"{microsoftEdgeDefaultPath}\\JumpListIconsMostVisited");
+            di = Helpers.GetDI($"{defaultProfilePath}\\JumpListIconsMostVisited");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
 
-            di = Helpers.GetDI($"{microsoftEdgeDefaultPath}\\JumpListIconsOld");
+            di = Helpers.GetDI($"{defaultProfilePath}\\JumpListIconsOld");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
 
-            di = Helpers.GetDI($"{microsoftEdgeDefaultPath}\\JumpListIconsRecentClosed");
+            di = Helpers.GetDI($"{defaultProfilePath}\\JumpListIconsRecentClosed");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
 
-            di = Helpers.GetDI($"{microsoftEdgeDefaultPath}\\JumpListIcons");
+            di = Helpers.GetDI($"{defaultProfilePath}\\JumpListIcons");
             if (di.Exists) _Files.AddRange(di.EnumerateFiles("*", SearchOption.AllDirectories));
 
             // Cookies are included, so cleaning signs the user out of sites in the default
             // profile.
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Cookies");
+            fi = new FileInfo($"{defaultProfilePath}\\Cookies");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Cookies-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Cookies-journal");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Extension Cookies");
+            fi = new FileInfo($"{defaultProfilePath}\\Extension Cookies");
             if (fi.Exists) _Files.Add(fi);
 
-            fi = new FileInfo($"{microsoftEdgeDefaultPath}\\Extension Cookies-journal");
+            fi = new FileInfo($"{defaultProfilePath}\\Extension Cookies-journal");
             if (fi.Exists) _Files.Add(fi);
 
             return JUNK.Set(_Files.Count, _Files.Sum(f => f.Length));
