@@ -93,8 +93,7 @@ namespace SCleaner
         /// </summary>
         private void BtnSettings_Click(object sender, RoutedEventArgs e)
         {
-            var w = new SettingsWindow();
-            w.ShowDialog();
+            new SettingsWindow().ShowDialog();
         }
 
         /// <summary>

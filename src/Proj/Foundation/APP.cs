@@ -72,8 +72,7 @@ namespace Proj.Foundation
 
                 if (resp.IsUpdateAvailable)
                 {
-                    var caption = "Update Available..!!";
-                    if (MessageBox.Show("Open SCleaner Download Page..??", caption, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                    if (MessageBox.Show("Open SCleaner Download Page..??", "Update Available..!!", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                     {
                         // Only absolute http or https addresses are opened; any other URL from the
                         // response is ignored silently.

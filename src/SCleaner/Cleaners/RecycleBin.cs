@@ -22,10 +22,10 @@ namespace SCleaner.Cleaners
     
         public static string Scan()
         {
-            var oBI = new SHQUERYRBINFO { cbSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(SHQUERYRBINFO)) };
+            var binInfo = new SHQUERYRBINFO { cbSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(SHQUERYRBINFO)) };
             // The return code is ignored, so on failure the zeroed fields report 0 items.
-            SHQueryRecycleBin(null, ref oBI);
-            return SCleaner.Shared.JUNK.Set(oBI.i64NumItems, oBI.i64Size);
+            SHQueryRecycleBin(null, ref binInfo);
+            return SCleaner.Shared.JUNK.Set(binInfo.i64NumItems, binInfo.i64Size);
         }
     
         /// <summary>
